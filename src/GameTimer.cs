@@ -188,11 +188,10 @@ public class GameTimer : MonoBehaviour {
 				boost_effect.SetActive (true);
 
 			}else {
-				// count limits this re-lookup and hide to the first frame without boost, so the
-				// nitro object is not searched for every frame.
+				// count limits this hide to the first frame without boost; Awake already holds the
+				// nitro object, which a search by tag no longer finds once it is hidden.
 				if(count<1)
 				{
-					speedBost = GameObject.FindGameObjectWithTag("nitrogun");
 					speedBost.SetActive(false);
 					count++;
 
@@ -455,6 +454,7 @@ public class GameTimer : MonoBehaviour {
 				{
 					gamesound=0;
 				}
+				dollar_count=0;
 				Application.LoadLevel(0);
 				Time.timeScale = 1f;
 

@@ -31,7 +31,6 @@ public class MoveObject : MonoBehaviour {
 		{
 			transform.LookAt(target2);
 			transform.position += transform.forward * speed * Time.deltaTime;
-			target1 =0;
 		}
 		// Within 5 units of target2 the car turns back to target and takes one extra step in the
 		// same frame.
