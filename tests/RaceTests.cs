@@ -55,6 +55,7 @@ public class RaceTests : Play {
 		Run ("frames 1");
 		Assert.Equal (1, GameTimer.dollar_count);
 		Assert.Equal (4, GameObject.FindGameObjectsWithTag ("coin1").Length);
+		Assert.Null (Engine.scene.Find (obj => obj.name == "Coin(Clone)"));
 		Run ("drive 75 0 0");
 		Assert.Equal (new Vector3 (140, 0, 0).ToString (), Where ("Coin(Clone)").ToString ());
 		Assert.Contains ("Sound score", Run ("drive 99 0 0"));
@@ -185,7 +186,9 @@ public class RaceTests : Play {
 		ToRace (1, 1);
 		Run ("drive 120 0 0");
 		Assert.NotNull (Engine.scene.Find (obj => obj.name == "BoostSparkles(Clone)"));
-		Run ("frames 299");
+		Run ("frames 290");
+		Assert.NotNull (Engine.scene.Find (obj => obj.name == "BoostSparkles(Clone)"));
+		Run ("frames 15");
 		Assert.Null (Engine.scene.Find (obj => obj.name == "BoostSparkles(Clone)"));
 	}
 

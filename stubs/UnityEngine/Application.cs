@@ -111,7 +111,7 @@ namespace UnityEngine {
 		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) {
 			hitInfo = new RaycastHit ();
 			Vector3 unit = direction * (1f / direction.magnitude);
-			foreach (Collider collider in Engine.Colliders ()) {
+			foreach (Collider collider in Engine.Active<Collider> ()) {
 				Vector3 to = collider.transform.position - origin;
 				float along = to.x * unit.x + to.y * unit.y + to.z * unit.z;
 				float apart = (to - unit * along).magnitude;

@@ -56,12 +56,12 @@ namespace UnityEngine {
 		/// what waits for the end of the frame (destroys, a scene load).
 		/// </summary>
 		public static void Frame () {
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			foreach (MonoBehaviour behaviour in Active<MonoBehaviour> ())
 				if (!behaviour.started) {
 					behaviour.started = true;
 					Send (behaviour, "Start");
 				}
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			foreach (MonoBehaviour behaviour in Active<MonoBehaviour> ())
 				Send (behaviour, "Update");
 			foreach (AsyncOperation load in loads.ToArray ()) {
 				load.progress = Math.Min (1f, load.progress + 0.25f);
@@ -75,11 +75,11 @@ namespace UnityEngine {
 				if (load != null ? load.isDone : routine.until <= time)
 					Step (routine);
 			}
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			foreach (MonoBehaviour behaviour in Active<MonoBehaviour> ())
 				Send (behaviour, "LateUpdate");
 			Triggers ();
 			screen.Clear ();
-			foreach (MonoBehaviour behaviour in Behaviours ()) {
+			foreach (MonoBehaviour behaviour in Active<MonoBehaviour> ()) {
 				GUI.matrix = Matrix4x4.identity;
 				Send (behaviour, "OnGUI");
 			}
@@ -99,7 +99,7 @@ namespace UnityEngine {
 		/// </summary>
 		public static int SendMessage (string message, params object[] args) {
 			int count = 0;
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			foreach (MonoBehaviour behaviour in Active<MonoBehaviour> ())
 				if (Send (behaviour, message, args))
 					count++;
 			return count;
@@ -176,24 +176,17 @@ namespace UnityEngine {
 			Step (routine);
 		}
 
-		internal static List<Collider> Colliders () {
-			List<Collider> colliders = new List<Collider> ();
+		/// <summary>
+		/// The components of that type on the scene's active objects.
+		/// </summary>
+		internal static List<T> Active<T> () where T : Component {
+			List<T> found = new List<T> ();
 			foreach (GameObject obj in scene)
 				if (obj.active)
 					foreach (Component component in obj.components)
-						if (component is Collider)
-							colliders.Add ((Collider)component);
-			return colliders;
-		}
-
-		static List<MonoBehaviour> Behaviours () {
-			List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
-			foreach (GameObject obj in scene)
-				if (obj.active)
-					foreach (Component component in obj.components)
-						if (component is MonoBehaviour)
-							behaviours.Add ((MonoBehaviour)component);
-			return behaviours;
+						if (component is T)
+							found.Add ((T)component);
+			return found;
 		}
 
 		/// <summary>
@@ -234,7 +227,7 @@ namespace UnityEngine {
 		/// OnTriggerEnter runs on both objects when two colliders start to overlap.
 		/// </summary>
 		static void Triggers () {
-			List<Collider> colliders = Colliders ();
+			List<Collider> colliders = Active<Collider> ();
 			for (int i = 0; i < colliders.Count; i++)
 				for (int j = i + 1; j < colliders.Count; j++) {
 					Collider a = colliders[i], b = colliders[j];
