@@ -149,9 +149,7 @@ namespace UnityEngine {
 		/// The scene loads at the end of the frame.
 		/// </summary>
 		internal static void Load (int index) {
-			if (index >= build.Length)
-				Debug.Log ("Error: scene " + index + " is not in the build");
-			else if (index >= 0)
+			if (InBuild (index))
 				pending = index;
 		}
 
@@ -161,11 +159,18 @@ namespace UnityEngine {
 		internal static AsyncOperation LoadAsync (int index) {
 			AsyncOperation load = new AsyncOperation ();
 			load.scene = index;
-			if (index >= build.Length)
-				Debug.Log ("Error: scene " + index + " is not in the build");
-			else if (index >= 0)
+			if (InBuild (index))
 				loads.Add (load);
 			return load;
+		}
+
+		/// <summary>
+		/// False for an index past the build, which is logged, and for -1, which Find has logged.
+		/// </summary>
+		static bool InBuild (int index) {
+			if (index >= build.Length)
+				Debug.Log ("Error: scene " + index + " is not in the build");
+			return index >= 0 && index < build.Length;
 		}
 
 		internal static void StartCoroutine (MonoBehaviour owner, IEnumerator steps) {
