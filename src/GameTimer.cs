@@ -575,6 +575,7 @@ public class GameTimer : MonoBehaviour {
 					gamesound=0;
 				}
 				Application.LoadLevel(0);
+				Time.timeScale = 1f;
 			}
 		}
 

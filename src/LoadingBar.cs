@@ -38,9 +38,7 @@ public class LoadingBar : MonoBehaviour {
 
 		if (loadingLevel)
 		{
-			// async is set only when Levels runs in the "Game Levels" scene. Called from any other
-			// scene, loadingLevel is still true and async stays null, so reading async.progress
-			// throws.
+			// Levels sets loadingLevel together with async, in the "Game Levels" scene only.
 			progress = async.progress;
 			GUI.DrawTexture(new Rect(40, 1000, 600 * Mathf.Clamp01(progress), 50), progressBar);
 
@@ -52,10 +50,9 @@ public class LoadingBar : MonoBehaviour {
 	/// </summary>
 	public void Levels(int LevelToLoad) {
 		
-		loadingLevel = true;
-
 		if(Application.loadedLevelName=="Game Levels")
 		{
+			loadingLevel = true;
 			async = Application.LoadLevelAsync("dessertScene");
 		}else{
 			print(Application.loadedLevelName);

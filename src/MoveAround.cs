@@ -75,10 +75,9 @@ public class MoveAround : MonoBehaviour {
 						// that, MoveTowards still stops exactly on the point, so the leg always
 						// finishes.
 						if (distance > 1) {
-								// This step is per frame, not per second, so this leg's pace
-								// depends on frame rate: at speed 5 the car moves 0.35 units per
-								// frame, about 21 units per second at 60 fps, and none while paused.
-								float fixedSpeed = speed * 0.07f * Time.timeScale;
+								// Time-scaled step, like the other legs: speed units per second,
+								// and none while paused.
+								float fixedSpeed = speed * Time.deltaTime;
 								transform.position = Vector3.MoveTowards (transform.position, target_one.position, fixedSpeed);
 								transform.LookAt (target_one);
 						} 
@@ -176,9 +175,7 @@ public class MoveAround : MonoBehaviour {
 			if(distance > 1)
 			{
 				
-				// Like the first leg, this step is per frame and stops while paused: speed 8
-				// gives 1.2 units per frame.
-				float interpVelocity = speed * 0.15f * Time.timeScale;
+				float interpVelocity = speed * Time.deltaTime;
 				transform.position = Vector3.MoveTowards (transform.position, target_seven.position, interpVelocity);
 				transform.LookAt (target_seven);
 			}

@@ -7,9 +7,9 @@ using UnityEngine;
 public class MoveObject : MonoBehaviour {
 	public Transform target;
 	/// <summary>
-	/// Static, so every MoveObject instance shares this one flag.
+	/// Each MoveObject instance has its own flag.
 	/// </summary>
-	static byte target1=0;
+	byte target1=0;
 	public float speed;
 	public Transform target2;
 	// Use this for initialization

@@ -1,13 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Spawns a copy of Objectman 60 units ahead of this object on every frame that target_one is
-/// within 15 units, so staying close creates one instance per frame.
+/// Spawns one copy of Objectman 60 units ahead of this object the first time target_one comes
+/// within 15 units.
 /// </summary>
 public class NewCoins : MonoBehaviour {
 	
 	public Transform target_one;
 	float distance;
+	int count;
 	public GameObject Objectman;
 	// Use this for initialization
 	void Start () {}
@@ -15,8 +16,9 @@ public class NewCoins : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 				distance = Vector3.Distance (transform.position, target_one.position);
-				if (distance < 15) {
+				if (distance < 15 && count < 1) {
 						Instantiate (Objectman, transform.position + transform.forward * 60, transform.rotation);
+						count++;
 				}
 		}
 }

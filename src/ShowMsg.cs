@@ -21,9 +21,8 @@ public class ShowMsg : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		distance = Vector3.Distance (transform.position, target_one.position);
-		// Runs every frame while in range, so the clip is restarted each frame and a new coroutine
-		// starts each frame.
-		if (distance < 3) {
+		// While in range the clip plays again once it has ended, and a coroutine starts with it.
+		if (distance < 3 && !audioSource.isPlaying) {
 			audioSource.clip = score_sound;	
 			audioSource.Play();
 			StartCoroutine (GuiDisplayTimer());

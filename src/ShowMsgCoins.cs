@@ -24,7 +24,7 @@ public class ShowMsgCoins : MonoBehaviour {
 		totalCoins = GameObject.FindGameObjectsWithTag("coin1");
 		distance = Vector3.Distance (transform.position, target_one.position);
 		
-		if (distance < 3) {
+		if (distance < 3 && !audioSource.isPlaying) {
 			audioSource.clip = score_sound;	
 			audioSource.Play();
 			StartCoroutine (GuiDisplayTimer());
@@ -35,8 +35,8 @@ public class ShowMsgCoins : MonoBehaviour {
 		// Matches the collider's object name exactly, so renaming the player object stops all
 		// pickups.
 		if (collision.name == "CarPlayer") {
-			audioSource.clip = score_sound;	
-			audioSource.Play();
+			// Played at the coin's place, on a source that outlives this coin.
+			AudioSource.PlayClipAtPoint (score_sound, transform.position);
 			StartCoroutine (GuiDisplayTimer());
 			// Increments before Destroy; the coroutine above stops when this object is destroyed.
 			GameTimer.dollar_count = GameTimer.dollar_count+1;

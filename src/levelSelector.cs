@@ -361,8 +361,8 @@ public class levelSelector : MonoBehaviour
         {
             GUI.DrawTexture(new Rect(40, 1000, 550, 50), progressBarBase);
             progress = async.progress;
-            // Clamp01 keeps the fill width between 0 and 600 reference units.
-            GUI.DrawTexture(new Rect(40, 1000, 600 * Mathf.Clamp01(progress), 50), progressBar);
+            // Clamp01 keeps the fill width between 0 and the base's 550 reference units.
+            GUI.DrawTexture(new Rect(40, 1000, 550 * Mathf.Clamp01(progress), 50), progressBar);
         }
 
 

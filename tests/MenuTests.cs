@@ -109,6 +109,8 @@ public class MenuTests : Play {
 		Assert.True (Shows ("DrawTexture", "loadingBar"));
 		Run ("frames 3");
 		Assert.Equal ("dessertScene", Application.loadedLevelName);
+		new GameObject ("LoadingBar").AddComponent<LoadingBar> ();
+		Assert.DoesNotContain ("Exception", Run ("send Levels 3"));
 		Tap ("Button", "18");
 		ToLevelList (1);
 		Run ("send myLevel");

@@ -56,9 +56,13 @@ public class RaceTests : Play {
 		Assert.Equal (1, GameTimer.dollar_count);
 		Assert.Equal (4, GameObject.FindGameObjectsWithTag ("coin1").Length);
 		Assert.Null (Engine.scene.Find (obj => obj.name == "Coin(Clone)"));
+		Assert.Contains ("Sound coin", Run ("drive 27.5 0 0"));
+		Assert.DoesNotContain ("Sound coin", Run ("frames 2"));
 		Run ("drive 75 0 0");
-		Assert.Equal (new Vector3 (140, 0, 0).ToString (), Where ("Coin(Clone)").ToString ());
+		Run ("frames 3");
+		Assert.Equal (new Vector3 (140, 0, 0).ToString (), Assert.Single (Engine.scene.FindAll (obj => obj.name == "Coin(Clone)")).transform.position.ToString ());
 		Assert.Contains ("Sound score", Run ("drive 99 0 0"));
+		Assert.DoesNotContain ("Sound score", Run ("frames 2"));
 	}
 
 	[Theory]
@@ -151,23 +155,40 @@ public class RaceTests : Play {
 				route.Add (point);
 	}
 
+	/// <summary>
+	/// MoveAround keeps one pace, speed 10 a second, on each leg: 19 units to the first waypoint,
+	/// then legs of about 6.6 units round the ring. A second shuttle, which faces away from its ends, steers by
+	/// its own flag.
+	/// </summary>
 	[Fact]
 	public void TrafficFollowsItsRoutes () {
 		ToRace (2, 1);
+		MoveObject second = new GameObject ("SecondShuttle").AddComponent<MoveObject> ();
+		second.transform.position = Where ("MoveObject");
+		second.target = Engine.scene.Find (obj => obj.name == "EndA").transform;
+		second.target2 = Engine.scene.Find (obj => obj.name == "EndB").transform;
 		List<string> ring = new List<string> ();
 		for (int i = 1; i <= 19; i++)
 			ring.Add ("Waypoint" + i);
 		string[] corners = { "Corner1", "Corner2", "Corner3", "Corner4" };
-		List<string> around = new List<string> (), square = new List<string> (), shuttle = new List<string> ();
+		List<string> around = new List<string> (), square = new List<string> (), shuttle = new List<string> (), other = new List<string> ();
+		List<int> reached = new List<int> ();
 		for (int i = 0; i < 1500; i++) {
 			Engine.Frame ();
 			Reach (around, "MoveAround", 1f, ring.ToArray ());
 			Reach (square, "MoveAroundShort", 1f, corners);
 			Reach (shuttle, "MoveObject", 5.01f, "EndA", "EndB");
+			Reach (other, "SecondShuttle", 5.01f, "EndA", "EndB");
+			if (around.Count > reached.Count)
+				reached.Add (i);
 		}
 		Assert.Equal (new List<string> (ring) { "Waypoint1" }, around.GetRange (0, 20));
+		Assert.InRange (reached[0], 113, 115);
+		for (int leg = 1; leg < 19; leg++)
+			Assert.InRange (reached[leg] - reached[leg - 1], 30, 45);
 		Assert.Equal (new List<string> (corners) { "Corner1" }, square.GetRange (0, 5));
 		Assert.Equal (new List<string> { "EndA", "EndB", "EndA" }, shuttle.GetRange (0, 3));
+		Assert.Equal (new List<string> { "EndA", "EndB", "EndA" }, other.GetRange (0, 3));
 	}
 
 	[Fact]

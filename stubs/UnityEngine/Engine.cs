@@ -25,7 +25,7 @@ namespace UnityEngine {
 		static Dictionary<GameObject, float> doomed = new Dictionary<GameObject, float> ();
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)> ();
 		static int pending;
-		static float time;
+		internal static float time;
 
 		class Routine {
 			public MonoBehaviour owner;
