@@ -157,8 +157,8 @@ public class RaceTests : Play {
 
 	/// <summary>
 	/// MoveAround keeps one pace, speed 10 a second, on each leg: 19 units to the first waypoint,
-	/// then legs of about 6.6 units round the ring. A second shuttle, which faces away from its ends, steers by
-	/// its own flag.
+	/// then legs of about 6.6 units round the ring. A second shuttle, which faces away from its ends,
+	/// steers by its own flag.
 	/// </summary>
 	[Fact]
 	public void TrafficFollowsItsRoutes () {
