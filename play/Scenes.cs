@@ -117,7 +117,7 @@ public static class Scenes {
 		score.score_sound = Clip ("score");
 		GameObject pad = Place ("BoostPad", 120, 0);
 		pad.AddComponent<Collider> ().radius = 2f;
-		pad.AddComponent<testggg> ().boostSparkles = Engine.Prefab ("BoostSparkles");
+		pad.AddComponent<BoostSparkles> ().boostSparkles = Engine.Prefab ("BoostSparkles");
 
 		MoveAround around = Traffic ("MoveAround", 100, 60).AddComponent<MoveAround> ();
 		around.speed = 10f;
