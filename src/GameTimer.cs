@@ -15,7 +15,7 @@ public class GameTimer : MonoBehaviour {
 	/// Countdown value shown on screen; Update sets it to the whole-second part of TimeStart while
 	/// the countdown runs.
 	/// </summary>
-	public static int temp2 = 5; 
+	public static int countdown = 5; 
 	public static int temp3;
 	public float TimeStart = 3.9f;
 	public float TimeBoost = 3.9f;
@@ -95,58 +95,38 @@ public class GameTimer : MonoBehaviour {
 		if(gamelevel == 2)
 		{
 			print(gamelevel+"in game condition");
-			GameObject	temp = GameObject.FindGameObjectWithTag("w1");
-			temp.SetActive(false);
-			GameObject	temp2 = GameObject.FindGameObjectWithTag("y1");
-			temp2.SetActive(false);
-			GameObject	temp3 = GameObject.FindGameObjectWithTag("st");
-			temp3.SetActive(false);
-			GameObject	temp4 = GameObject.FindGameObjectWithTag("r1");
-			temp4.SetActive(true);
+			GameObject.FindGameObjectWithTag("w1").SetActive(false);
+			GameObject.FindGameObjectWithTag("y1").SetActive(false);
+			GameObject.FindGameObjectWithTag("st").SetActive(false);
+			GameObject.FindGameObjectWithTag("r1").SetActive(true);
 
 		}else if (gamelevel == 3)
 		{
 			print("third");
-			GameObject	temp = GameObject.FindGameObjectWithTag("w1");
-			temp.SetActive(true);
-			GameObject	temp2 = GameObject.FindGameObjectWithTag("y1");
-			temp2.SetActive(true);
-			GameObject	temp3 = GameObject.FindGameObjectWithTag("st");
-			temp3.SetActive(false);
-			GameObject	temp4 = GameObject.FindGameObjectWithTag("r1");
-			temp4.SetActive(false);
+			GameObject.FindGameObjectWithTag("w1").SetActive(true);
+			GameObject.FindGameObjectWithTag("y1").SetActive(true);
+			GameObject.FindGameObjectWithTag("st").SetActive(false);
+			GameObject.FindGameObjectWithTag("r1").SetActive(false);
 
 		}else if (gamelevel == 4)
 		{
-			GameObject	temp = GameObject.FindGameObjectWithTag("w1");
-			temp.SetActive(true);
-			GameObject	temp2 = GameObject.FindGameObjectWithTag("y1");
-			temp2.SetActive(true);
-			GameObject	temp3 = GameObject.FindGameObjectWithTag("st");
-			temp3.SetActive(true);
-			GameObject	temp4 = GameObject.FindGameObjectWithTag("r1");
-			temp4.SetActive(false);
+			GameObject.FindGameObjectWithTag("w1").SetActive(true);
+			GameObject.FindGameObjectWithTag("y1").SetActive(true);
+			GameObject.FindGameObjectWithTag("st").SetActive(true);
+			GameObject.FindGameObjectWithTag("r1").SetActive(false);
 		}else if (gamelevel == 5)
 		{
-			GameObject	temp = GameObject.FindGameObjectWithTag("w1");
-			temp.SetActive(true);
-			GameObject	temp2 = GameObject.FindGameObjectWithTag("y1");
-			temp2.SetActive(true);
-			GameObject	temp3 = GameObject.FindGameObjectWithTag("st");
-			temp3.SetActive(true);
-			GameObject	temp4 = GameObject.FindGameObjectWithTag("r1");
-			temp4.SetActive(true);
+			GameObject.FindGameObjectWithTag("w1").SetActive(true);
+			GameObject.FindGameObjectWithTag("y1").SetActive(true);
+			GameObject.FindGameObjectWithTag("st").SetActive(true);
+			GameObject.FindGameObjectWithTag("r1").SetActive(true);
 		}
 		else
 		{
-			GameObject	temp = GameObject.FindGameObjectWithTag("w1");
-			temp.SetActive(false);
-			GameObject	temp2 = GameObject.FindGameObjectWithTag("y1");
-			temp2.SetActive(false);
-			GameObject	temp3 = GameObject.FindGameObjectWithTag("st");
-			temp3.SetActive(false);
-			GameObject	temp4 = GameObject.FindGameObjectWithTag("r1");
-			temp4.SetActive(false);
+			GameObject.FindGameObjectWithTag("w1").SetActive(false);
+			GameObject.FindGameObjectWithTag("y1").SetActive(false);
+			GameObject.FindGameObjectWithTag("st").SetActive(false);
+			GameObject.FindGameObjectWithTag("r1").SetActive(false);
 		}
 
 	}
@@ -164,12 +144,12 @@ public class GameTimer : MonoBehaviour {
 	
 		if (!playGame)
 		{
-			// Stops once TimeStart drops below -1. From 3.9, temp2 reads 3, 2, 1, 0 and then 0
+			// Stops once TimeStart drops below -1. From 3.9, countdown reads 3, 2, 1, 0 and then 0
 			// again, because the cast truncates toward zero.
 			if(TimeStart >= -1f)	
 			{
 				TimeStart -= Time.deltaTime;
-				temp2 = (int)TimeStart;
+				countdown = (int)TimeStart;
 			}
 			else	
 			{
@@ -332,16 +312,6 @@ public class GameTimer : MonoBehaviour {
 	}
 
 
-		if(GameSucced)
-		{
-			if(!playAdd)
-			{
-				gamelevel=gamelevel;
-				
-			}
-		}
-
-
 	}
 
 	void OnGUI(){
@@ -363,8 +333,6 @@ public class GameTimer : MonoBehaviour {
 				GameTimer.isThird = false;
 				GamePause=true;
 			}
-			int Half_Width = Screen.width / 2;
-			int Half_Height = Screen.height / 2;
 		GUI.Label(new Rect(Screen.width * 0.002f,Screen.height * 0.1f,Screen.width * 2,Screen.height * 2),"Coins Collected: " + dollar_count.ToString(),skin.customStyles[41]);
 		if(isGameEnd)
 		{
@@ -408,7 +376,6 @@ public class GameTimer : MonoBehaviour {
 					gamesound=0;
 				}
 				isGameEnd=false;
-				ModeSelection.GameMode = ModeSelection.GameMode;
 				playGame=true;
 				// Increment before the reload: Awake in the next load reads gamelevel to pick
 				// which props to show.
@@ -424,8 +391,6 @@ public class GameTimer : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width * 0.4f,Screen.height*0.5f, Screen.width * 0.2f,Screen.height * 0.1f ),string.Empty,skin.customStyles[17]))
 			{
 				
-				ModeSelection.GameMode = ModeSelection.GameMode;
-				gamelevel = gamelevel;
 				GameSucced=false;
 				playAdd = false;	
 				dollar_count =0;
@@ -492,8 +457,6 @@ public class GameTimer : MonoBehaviour {
 				issecond=false;
 				playAdd = false;
 				isThird=false;
-				ModeSelection.GameMode = ModeSelection.GameMode;
-				gamelevel=gamelevel;
 				dollar_count=0;
 				Application.LoadLevel(Application.loadedLevel);
 			}
@@ -555,8 +518,6 @@ public class GameTimer : MonoBehaviour {
 					gamesound=0;
 				}
 				playGame=true;
-				ModeSelection.GameMode = ModeSelection.GameMode;
-				gamelevel=gamelevel;
 				Application.LoadLevel(Application.loadedLevel);
 				Time.timeScale=1f;
 			
@@ -631,20 +592,20 @@ public class GameTimer : MonoBehaviour {
 				ad.PlayOneShot(clip_go);
 				countgo++;
 			}
-			// The label shows only while temp2 is above 3. Starting from 3.9 that is never true,
+			// The label shows only while countdown is above 3. Starting from 3.9 that is never true,
 			// so this label does not appear.
-			if(temp2 > 3 ){
+			if(countdown > 3 ){
 				GUI.Label(new Rect(Screen.width * 0.35f,Screen.height * 0.35f,Screen.width * 0.1f,Screen.height * 0.18f ),string.Empty,skin.customStyles[35]);
 			}else{
-				if(temp2 ==2)
+				if(countdown ==2)
 				{
 
 				}
-				else  if (temp2 == 1 )
+				else  if (countdown == 1 )
 				{
 				
 				
-				}else if(temp2 == 0)
+				}else if(countdown == 0)
 				{
 
 				}

@@ -26,7 +26,7 @@ public class RaceTests : Play {
 		string go = Tap ("Button", "8") + Run ("frames 60");
 		Assert.Single (go.Split ('\n'), line => line == "Sound go");
 		Assert.False (Shows ("Box", "26"));
-		Assert.Equal (2, GameTimer.temp2);
+		Assert.Equal (2, GameTimer.countdown);
 	}
 
 	[Theory]
