@@ -48,7 +48,7 @@ public class GameTimer : MonoBehaviour {
 	bool GamePause = false;
 
 	private bool isLevelComplete;
-	private AudioClip clip_one,clip_two,clip_three,clip_go,clip_four;
+	private AudioClip clip_button,clip_two,clip_three,clip_go,clip_one;
 	int count1,count2,count3,countgo;
 	public static bool nowGo;
 
@@ -70,8 +70,8 @@ public class GameTimer : MonoBehaviour {
 		nowboost = false;
 		target = GameObject.FindWithTag("Player").transform;
 		gamesound=0;
-		clip_one = Resources.Load("Sounds/buttonsound", typeof(AudioClip)) as AudioClip;
-		clip_four = Resources.Load("Sounds/one", typeof(AudioClip)) as AudioClip;
+		clip_button = Resources.Load("Sounds/buttonsound", typeof(AudioClip)) as AudioClip;
+		clip_one = Resources.Load("Sounds/one", typeof(AudioClip)) as AudioClip;
 		clip_two = Resources.Load("Sounds/two", typeof(AudioClip)) as AudioClip;
 		clip_three = Resources.Load("Sounds/three", typeof(AudioClip)) as AudioClip;
 		clip_go = Resources.Load("Sounds/go", typeof(AudioClip)) as AudioClip;
@@ -367,7 +367,7 @@ public class GameTimer : MonoBehaviour {
 				// loaded scene.
 				Time.timeScale = 0f;
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				playAdd=false;
@@ -395,7 +395,7 @@ public class GameTimer : MonoBehaviour {
 				playAdd = false;	
 				dollar_count =0;
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -412,7 +412,7 @@ public class GameTimer : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width * 0.4f,Screen.height*0.65f, Screen.width * 0.2f,Screen.height * 0.1f ),string.Empty,skin.customStyles[18]))
 			{
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -444,7 +444,7 @@ public class GameTimer : MonoBehaviour {
 			{
 				isGamefailed=false;
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -466,7 +466,7 @@ public class GameTimer : MonoBehaviour {
 				dollar_count=0;
 				isGamefailed=false;
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -493,7 +493,7 @@ public class GameTimer : MonoBehaviour {
 			{
 				GamePause = false;
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -510,7 +510,7 @@ public class GameTimer : MonoBehaviour {
 			{
 				dollar_count=0;
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -528,7 +528,7 @@ public class GameTimer : MonoBehaviour {
 			{
 				dollar_count=0;
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -554,7 +554,7 @@ public class GameTimer : MonoBehaviour {
 			{
 				
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)
@@ -572,7 +572,7 @@ public class GameTimer : MonoBehaviour {
 				
 			{
 				if(gamesound<1){
-					ad.PlayOneShot(clip_one);
+					ad.PlayOneShot(clip_button);
 					gamesound++;
 				}
 				if(gamesound>0)

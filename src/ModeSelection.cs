@@ -8,7 +8,7 @@ public class ModeSelection : MonoBehaviour {
 
 
 	private AudioClip
-	clip_one;
+	clip_button;
 	public AudioSource ad;
 	public int gamesound;
 	public GUISkin skin;
@@ -18,7 +18,7 @@ public class ModeSelection : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		gamesound=0;
-		clip_one = Resources.Load("Sounds/buttonsound", typeof(AudioClip)) as AudioClip;
+		clip_button = Resources.Load("Sounds/buttonsound", typeof(AudioClip)) as AudioClip;
 		AdsManager.Instance.showUnityAdmob();
 	}
 	
@@ -37,7 +37,7 @@ public class ModeSelection : MonoBehaviour {
 		if(GUI.Button(new Rect(Screen.width * 0.15f,Screen.height*0.350f,Screen.width * 0.35f,Screen.height * 0.3f),string.Empty,skin.customStyles[5]))
 		{
 			if(gamesound<1){
-				ad.PlayOneShot(clip_one);
+				ad.PlayOneShot(clip_button);
 				gamesound++;
 			}
 			if(gamesound>0)
@@ -51,7 +51,7 @@ public class ModeSelection : MonoBehaviour {
 		if(GUI.Button(new Rect(Screen.width * 0.6f,Screen.height*0.350f,Screen.width * 0.35f,Screen.height * 0.3f),string.Empty,skin.customStyles[6]))
 		{
 			if(gamesound<1){
-				ad.PlayOneShot(clip_one);
+				ad.PlayOneShot(clip_button);
 				gamesound++;
 			}
 			if(gamesound>0)

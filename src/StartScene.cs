@@ -11,7 +11,7 @@ public class StartScene : MonoBehaviour {
 	/// Static, so the sound prefs are forced back to on only on the first menu load of a session.
 	/// </summary>
 	public static int i =1;
-	private AudioClip clip_one; 
+	private AudioClip clip_button; 
 	public AudioSource ad;
 	public int gamesound = 0;
 	public bool unmute = true;
@@ -19,7 +19,7 @@ public class StartScene : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	gamesound = 0; 
-	clip_one = Resources.Load ("Sounds/buttonsound", typeof(AudioClip)) as AudioClip;
+	clip_button = Resources.Load ("Sounds/buttonsound", typeof(AudioClip)) as AudioClip;
 		if (i == 1) {
 						// SoundOn and SoundOff are kept as opposite pairs; the toggle below shows
 						// a button only when they disagree, so any other pair hides it.
@@ -53,7 +53,7 @@ public class StartScene : MonoBehaviour {
 		if (!exit) {
 			
 			if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.49f, (Screen.width * 0.21f), (Screen.height * 0.12f)), string.Empty, skin.customStyles [8])) {
-				ad.PlayOneShot (clip_one);
+				ad.PlayOneShot (clip_button);
 				// The gamesound counter always ends at 0, so each press plays the click at most
 				// once.
 				if (gamesound > 0) {
@@ -63,7 +63,7 @@ public class StartScene : MonoBehaviour {
 			}
 			if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.65f, (Screen.width * 0.21f), (Screen.height * 0.12f)), string.Empty, skin.customStyles [9])) {
 				if (gamesound < 1) {
-						ad.PlayOneShot (clip_one);
+						ad.PlayOneShot (clip_button);
 						gamesound++;
 				}
 				if (gamesound > 0) {
@@ -74,7 +74,7 @@ public class StartScene : MonoBehaviour {
 	
 			if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.81f, (Screen.width * 0.21f), (Screen.height * 0.12f)), string.Empty, skin.customStyles [10])) {
 				if (gamesound < 1) {
-						ad.PlayOneShot (clip_one);
+						ad.PlayOneShot (clip_button);
 						gamesound++;
 				}
 				if (gamesound > 0) {
@@ -93,7 +93,7 @@ public class StartScene : MonoBehaviour {
 						// just after it.
 						AudioListener.pause = false;
 						
-					if(gamesound < 1){ad.PlayOneShot (clip_one); gamesound++;}
+					if(gamesound < 1){ad.PlayOneShot (clip_button); gamesound++;}
 					if(gamesound > 0){gamesound = 0;}
 				}
 			}
@@ -102,7 +102,7 @@ public class StartScene : MonoBehaviour {
 						PlayerPrefs.SetInt ("SoundOff", 1);
 						PlayerPrefs.SetInt ("SoundOn", 0);
 						AudioListener.pause = true;
-					if(gamesound < 1){ad.PlayOneShot (clip_one); gamesound++;}
+					if(gamesound < 1){ad.PlayOneShot (clip_button); gamesound++;}
 					if(gamesound > 0){gamesound = 0;}
 				}
 			}
@@ -118,7 +118,7 @@ public class StartScene : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.4f, Screen.height*0.37f, Screen.width*0.2f, Screen.height*0.1f), string.Empty, skin.customStyles[19]))
 			{
-				if(gamesound < 1){ad.PlayOneShot (clip_one); gamesound++;}
+				if(gamesound < 1){ad.PlayOneShot (clip_button); gamesound++;}
 				if(gamesound > 0){gamesound = 0;}
 				Application.Quit();
 			}
@@ -126,7 +126,7 @@ public class StartScene : MonoBehaviour {
 				
 			if(GUI.Button(new Rect(Screen.width*0.4f, Screen.height*0.57f, Screen.width*0.2f, Screen.height*0.1f), string.Empty, skin.customStyles[20]))
 			{
-				if(gamesound < 1){ad.PlayOneShot (clip_one); gamesound++;}
+				if(gamesound < 1){ad.PlayOneShot (clip_button); gamesound++;}
 				if(gamesound > 0){gamesound = 0;}
 				exit = false;
 			}

@@ -23,7 +23,7 @@ public class levelSelector : MonoBehaviour
     public GUISkin skin;
     public Texture tex;
 
-    private AudioClip clip_one;
+    private AudioClip clip_button;
     public AudioSource ad;
     public int gamesound;
 
@@ -34,7 +34,7 @@ public class levelSelector : MonoBehaviour
         #region  Sound effect part 1
         gamesound = 0; //sound does not play at start. Its triggered on the Gui OnGui button event.
 
-        clip_one = Resources.Load("Sounds/buttonsound", typeof(AudioClip)) as AudioClip; //load audio clip from the resource folder
+        clip_button = Resources.Load("Sounds/buttonsound", typeof(AudioClip)) as AudioClip; //load audio clip from the resource folder
         #endregion
     }
 
@@ -77,7 +77,7 @@ public class levelSelector : MonoBehaviour
                 // on every press.
                 if (gamesound < 1)       //play sound perametor
                 {
-                    ad.PlayOneShot(clip_one);
+                    ad.PlayOneShot(clip_button);
                     gamesound = gamesound + 1;
                 }
 
@@ -101,7 +101,7 @@ public class levelSelector : MonoBehaviour
                     {
                         if (gamesound < 1)       //play sound perametor
                         {
-                            ad.PlayOneShot(clip_one);
+                            ad.PlayOneShot(clip_button);
                             gamesound = gamesound + 1;
                         }
 
@@ -131,7 +131,7 @@ public class levelSelector : MonoBehaviour
 
                         if (gamesound < 1)       //play sound perametor
                         {
-                            ad.PlayOneShot(clip_one);
+                            ad.PlayOneShot(clip_button);
                             gamesound = gamesound + 1;
                         }
 
@@ -157,7 +157,7 @@ public class levelSelector : MonoBehaviour
                     {
                         if(gamesound < 1)       //play sound perametor
                         {
-                            ad.PlayOneShot(clip_one);
+                            ad.PlayOneShot(clip_button);
                             gamesound = gamesound + 1;
                         }
 
@@ -184,7 +184,7 @@ public class levelSelector : MonoBehaviour
                     {
                         if (gamesound < 1)       //play sound perametor
                         {
-                            ad.PlayOneShot(clip_one);
+                            ad.PlayOneShot(clip_button);
                             gamesound = gamesound + 1;
                         }
 
@@ -218,7 +218,7 @@ public class levelSelector : MonoBehaviour
             {
                 if (gamesound < 1)       //play sound perametor
                 {
-                    ad.PlayOneShot(clip_one);
+                    ad.PlayOneShot(clip_button);
                     gamesound = gamesound + 1;
                 }
 
@@ -239,7 +239,7 @@ public class levelSelector : MonoBehaviour
                 {
                     if (gamesound < 1)       //play sound perametor
                     {
-                        ad.PlayOneShot(clip_one);
+                        ad.PlayOneShot(clip_button);
                         gamesound = gamesound + 1;
                     }
 
@@ -267,7 +267,7 @@ public class levelSelector : MonoBehaviour
                 {
                     if (gamesound < 1)       //play sound perametor
                     {
-                        ad.PlayOneShot(clip_one);
+                        ad.PlayOneShot(clip_button);
                         gamesound = gamesound + 1;
                     }
 
@@ -294,7 +294,7 @@ public class levelSelector : MonoBehaviour
                 {
                     if (gamesound < 1)       //play sound perametor
                     {
-                        ad.PlayOneShot(clip_one);
+                        ad.PlayOneShot(clip_button);
                         gamesound = gamesound + 1;
                     }
 
@@ -321,7 +321,7 @@ public class levelSelector : MonoBehaviour
                 {
                     if (gamesound < 1)       //play sound perametor
                     {
-                        ad.PlayOneShot(clip_one);
+                        ad.PlayOneShot(clip_button);
                         gamesound = gamesound + 1;
                     }
 
