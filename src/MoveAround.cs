@@ -77,8 +77,8 @@ public class MoveAround : MonoBehaviour {
 						if (distance > 1) {
 								// Time-scaled step, like the other legs: speed units per second,
 								// and none while paused.
-								float fixedSpeed = speed * Time.deltaTime;
-								transform.position = Vector3.MoveTowards (transform.position, target_one.position, fixedSpeed);
+								float interpVelocity = speed * Time.deltaTime;
+								transform.position = Vector3.MoveTowards (transform.position, target_one.position, interpVelocity);
 								transform.LookAt (target_one);
 						} 
 						else {
