@@ -10,7 +10,7 @@ public class StartScene : MonoBehaviour {
 	/// <summary>
 	/// Static, so the sound prefs are forced back to on only on the first menu load of a session.
 	/// </summary>
-	public static int i =1;
+	public static int firstLoad =1;
 	private AudioClip clip_button; 
 	public AudioSource ad;
 	public int gamesound = 0;
@@ -20,12 +20,12 @@ public class StartScene : MonoBehaviour {
 	void Start () {
 	gamesound = 0; 
 	clip_button = Resources.Load ("Sounds/buttonsound", typeof(AudioClip)) as AudioClip;
-		if (i == 1) {
+		if (firstLoad == 1) {
 						// SoundOn and SoundOff are kept as opposite pairs; the toggle below shows
 						// a button only when they disagree, so any other pair hides it.
 						PlayerPrefs.SetInt ("SoundOn", 1);
 						PlayerPrefs.SetInt ("SoundOff", 0);
-						i = 2;
+						firstLoad = 2;
 
 				}
 				
