@@ -31,7 +31,7 @@ public class levelSelector : MonoBehaviour
     void Start()
     {
 
-        #region  Sound effect part 1
+        #region Sound effect
         gamesound = 0; //sound does not play at start. Its triggered on the Gui OnGui button event.
 
         clip_button = Resources.Load("Sounds/buttonsound", typeof(AudioClip)) as AudioClip; //load audio clip from the resource folder
